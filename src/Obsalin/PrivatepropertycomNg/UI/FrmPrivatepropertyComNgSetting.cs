@@ -86,6 +86,32 @@ namespace Obsalin
             if (SdhInit) SetFilterPhoneInitial();
         }
 
+        private void Username_TextChanged(object sender, EventArgs e)
+        {
+            Session.Cfg.Username = Username.Text;
+        }
+
+        private void Password_TextChanged(object sender, EventArgs e)
+        {
+            Session.Cfg.Password = String.IsNullOrEmpty(Password.Text) ? "" : Extensions.EncryptRSA(Password.Text, Module1.SERT("其他", 676852073));
+        }
+
+        private void FilterUrls_TextChanged(object sender, EventArgs e)
+        {
+            Session.Cfg.FilterUrls = FilterUrls.Text;
+        }
+
+        private void Interval_TextChanged(object sender, EventArgs e)
+        {
+            int value;
+            if (int.TryParse(IntervalListMin.Text, out value)) Session.Cfg.IntervalListMin = value;
+            if (int.TryParse(IntervalListMax.Text, out value)) Session.Cfg.IntervalListMax = value;
+            if (int.TryParse(IntervalNextPageMin.Text, out value)) Session.Cfg.IntervalNextPageMin = value;
+            if (int.TryParse(IntervalNextPageMax.Text, out value)) Session.Cfg.IntervalNextPageMax = value;
+            if (int.TryParse(IntervalDetailMin.Text, out value)) Session.Cfg.IntervalDetailMin = value;
+            if (int.TryParse(IntervalDetailMax.Text, out value)) Session.Cfg.IntervalDetailMax = value;
+        }
+
         public void SetCfg(AppSettings cfg)
         {
             Username.Text = cfg.Username;
