@@ -18,8 +18,9 @@ namespace Obsalin
 
         public static void Main(string[] args)
         {
-            Start(args.Length > 0 ? args[0] : "http://127.0.0.1:8080/");
-            Console.WriteLine("Listening on " + (args.Length > 0 ? args[0] : "http://127.0.0.1:8080/"));
+            string prefix = args.Length > 0 ? args[0] : "http://127.0.0.1:8080/";
+            Start(prefix);
+            Console.WriteLine("Listening on " + prefix);
             Thread.Sleep(Timeout.Infinite);
         }
 
