@@ -31,17 +31,17 @@ namespace Obsalin
             LblInterval = Put(TabOptions, new UILabel(), 10, 280, 340);
             LblIntervalList = Put(TabOptions, new UILabel(), 20, 310, 120);
             IntervalListMin = Put(TabOptions, new UITextBox(), 150, 310, 50);
-            uiLabel11 = Put(TabOptions, new UILabel { Text = "-" }, 205, 310, 15);
+            LblDash1 = Put(TabOptions, new UILabel { Text = "-" }, 205, 310, 15);
             IntervalListMax = Put(TabOptions, new UITextBox(), 225, 310, 50);
             LblSecond1 = Put(TabOptions, new UILabel(), 285, 310, 70);
             LblIntervalNextPage = Put(TabOptions, new UILabel(), 20, 340, 120);
             IntervalNextPageMin = Put(TabOptions, new UITextBox(), 150, 340, 50);
-            uiLabel7 = Put(TabOptions, new UILabel { Text = "-" }, 205, 340, 15);
+            LblDash2 = Put(TabOptions, new UILabel { Text = "-" }, 205, 340, 15);
             IntervalNextPageMax = Put(TabOptions, new UITextBox(), 225, 340, 50);
             LblSecond2 = Put(TabOptions, new UILabel(), 285, 340, 70);
             LblIntervalDetail = Put(TabOptions, new UILabel(), 20, 370, 120);
             IntervalDetailMin = Put(TabOptions, new UITextBox(), 150, 370, 50);
-            uiLabel1 = Put(TabOptions, new UILabel { Text = "-" }, 205, 370, 15);
+            LblDash3 = Put(TabOptions, new UILabel { Text = "-" }, 205, 370, 15);
             IntervalDetailMax = Put(TabOptions, new UITextBox(), 225, 370, 50);
             LblSecond3 = Put(TabOptions, new UILabel(), 285, 370, 70);
             BtnReset = Put(TabOptions, new UISymbolButton(), 150, 410, 200);
@@ -49,7 +49,7 @@ namespace Obsalin
             LblFilterUrls = Put(TabFilters, new UILabel(), 10, 10, 340);
             FilterUrls = Put(TabFilters, new UITextBox { Multiline = true, ScrollBars = ScrollBars.Vertical, Height = 380 }, 10, 40, 350);
 
-            Load += FrmZooplaCoUkSetting_Load;
+            Load += FrmPrivatepropertyComNgSetting_Load;
             PhoneFormat.SelectedIndexChanged += PhoneFormat_SelectedIndexChanged;
             FilterPhoneInitial.TextChanged += FilterPhoneInitial_TextChanged;
             IsSaveOnlyHasPhone.CheckedChanged += IsSaveOnlyHasPhone_CheckedChanged;
