@@ -72,8 +72,7 @@ namespace Obsalin
         private void BtnReset_Click(object sender, EventArgs e)
         {
             //重置设置
-            AppSettings cfg = new AppSettings();
-            SetCfg(cfg);
+            SetCfg(new AppSettings());
         }
 
         private void IsSaveOnlyHasPhone_CheckedChanged(object sender, EventArgs e)
